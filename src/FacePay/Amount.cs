@@ -203,11 +203,9 @@ namespace FacePay
             this._defaultvalue = 0;
             this._amountvalue = 0;
             this._amountHwnd = IntPtr.Zero;
-            // These go through the setters, so each adds one to TotalKeyCur just after it was
-            // zeroed. A read pass therefore starts with three counted on top of zero.
-            this.alipayHwnd = IntPtr.Zero;
-            this.wechatHwnd = IntPtr.Zero;
-            this.tablevalue = string.Empty;
+            this._alipayHwnd = IntPtr.Zero;
+            this._wechatHwnd = IntPtr.Zero;
+            this._tablevalue = string.Empty;
         }
     }
 }
