@@ -17,6 +17,7 @@ namespace IWshRuntimeLibrary
     [Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     [DefaultMember("FullName")]
     [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWshShortcut
     {
         string Description { [DispId(1001)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1001)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
